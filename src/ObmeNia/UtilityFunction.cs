@@ -821,6 +821,22 @@ namespace ObmeNia
             }
         }
 
+        public static void ClearControl(ref Control Ctl)
+        {
+            if (Ctl is TextBoxBase)
+            {
+                Ctl.Text = "";
+            }
+            else if (Ctl is ComboBox)
+            {
+                ((ComboBox)Ctl).SelectedIndex = -1;
+            }
+            else if (Ctl is CheckBox)
+            {
+                ((CheckBox)Ctl).Checked = false;
+            }
+        }
+
         /// <summary>
         /// Adds a total row to the list view for the given summary columns (works for doubles and integers)
         /// </summary>
