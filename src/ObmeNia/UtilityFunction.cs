@@ -76,7 +76,7 @@ namespace ObmeNia
                 {
                     strMsg = strMsg + rate.ToString() + ", ";
                 }
-                strMsg = strMsg.TrimEnd(' ');
+                strMsg = strMsg.TrimEnd(' ', ',');
                 strMsg = strMsg + ", 0";
             }
             return strMsg;
@@ -327,7 +327,7 @@ namespace ObmeNia
                 AesManaged AesAlgorithm = new AesManaged();
                 AesAlgorithm.BlockSize = 128;
                 AesAlgorithm.KeySize = 256;
-                AesAlgorithm.Mode = CipherMode.CBC;
+                AesAlgorithm.Mode = CipherMode.ECB;
                 AesAlgorithm.Padding = PaddingMode.PKCS7;
                 AesAlgorithm.Key = keys;
 
@@ -375,7 +375,7 @@ namespace ObmeNia
                 AesAlgorithm.BlockSize = 128;
                 AesAlgorithm.KeySize = 256;
                 AesAlgorithm.Key = keys;
-                AesAlgorithm.Mode = CipherMode.CBC;
+                AesAlgorithm.Mode = CipherMode.ECB;
                 AesAlgorithm.Padding = PaddingMode.PKCS7;
 
                 ICryptoTransform Decryptor = AesAlgorithm.CreateDecryptor();
@@ -400,10 +400,10 @@ namespace ObmeNia
                 string sDateType = dpi.PropertyType.Name;
                 switch (sDateType)
                 {
-                    case "Integer":
+                    case "Int32":
                     case "Int16":
                     case "Int64":
-                        dpi.SetValue(InitObj, 0, null);
+                        dpi.SetValue(InitObj, Convert.ChangeType(0, dpi.PropertyType), null);
                         break;
                     case "String":
                         dpi.SetValue(InitObj, "", null);
@@ -866,7 +866,8 @@ namespace ObmeNia
             item.Font = new Font("Tahoma", 8.25F, FontStyle.Bold);
             for (int i = 0; i <= TmpColumnName.Count - 1; i++)
             {
-                ListViewItem.ListViewSubItem subItem = item.SubItems.Add((DBNullTodouble(TmpColumnName[i]) != 0.0) ? Convert.ToString(TmpColumnName[i]) : "");
+                ListViewItem.ListViewSubItem subItem = (i == 0) ? item.SubItems[0] : item.SubItems.Add("");
+                subItem.Text = (DBNullTodouble(TmpColumnName[i]) != 0.0) ? Convert.ToString(TmpColumnName[i]) : "";
                 item.BackColor = Color.FromArgb(255, 255, 204);
             }
         }
@@ -1046,7 +1047,7 @@ namespace ObmeNia
                         tmpColumnName = tmpColumnName + lvv.Columns[i].Text + "\t";
                     }
                 }
-                clipBoardString.Append(tmpColumnName);
+                clipBoardString.AppendLine(tmpColumnName);
             }
 
             if (AllData == true)
@@ -1085,7 +1086,7 @@ namespace ObmeNia
                         {
                         }
                     }
-                    clipBoardString.Append(tmpColumnValue);
+                    clipBoardString.AppendLine(tmpColumnValue);
                 }
             }
             else
@@ -1100,7 +1101,7 @@ namespace ObmeNia
                             tmpColumnValue = tmpColumnValue + lvt.SubItems[i].Text.Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
                         }
                     }
-                    clipBoardString.Append(tmpColumnValue);
+                    clipBoardString.AppendLine(tmpColumnValue);
                 }
             }
             System.Windows.Forms.Clipboard.SetDataObject(clipBoardString.ToString());
@@ -1144,7 +1145,7 @@ namespace ObmeNia
                         }
                     }
                 }
-                clipBoardString.Append(tmpColumnName);
+                clipBoardString.AppendLine(tmpColumnName);
             }
 
             if (AllData == true)
@@ -1197,7 +1198,7 @@ namespace ObmeNia
                             {
                             }
                         }
-                        clipBoardString.Append(tmpColumnValue);
+                        clipBoardString.AppendLine(tmpColumnValue);
                     }
                 }
                 else
@@ -1247,7 +1248,7 @@ namespace ObmeNia
                             {
                             }
                         }
-                        clipBoardString.Append(tmpColumnValue);
+                        clipBoardString.AppendLine(tmpColumnValue);
                     }
                 }
             }
@@ -1277,7 +1278,7 @@ namespace ObmeNia
                                 }
                             }
                         }
-                        clipBoardString.Append(tmpColumnValue);
+                        clipBoardString.AppendLine(tmpColumnValue);
                     }
                 }
                 else
@@ -1302,7 +1303,7 @@ namespace ObmeNia
                                 }
                             }
                         }
-                        clipBoardString.Append(tmpColumnValue);
+                        clipBoardString.AppendLine(tmpColumnValue);
                     }
                 }
             }
@@ -1595,7 +1596,7 @@ namespace ObmeNia
                         tmpColumnName = tmpColumnName + lvv1.Columns[i].HeaderText + "\t";
                     }
                 }
-                clipBoardString.Append(tmpColumnName);
+                clipBoardString.AppendLine(tmpColumnName);
 
             }
 
@@ -1665,7 +1666,7 @@ namespace ObmeNia
                         {
                         }
                     }
-                    clipBoardString.Append(tmpColumnValue);
+                    clipBoardString.AppendLine(tmpColumnValue);
                     _rowIndex = _rowIndex + 1;
                 }
             }
@@ -1689,7 +1690,7 @@ namespace ObmeNia
                             tmpColumnValue = tmpColumnValue + Convert.ToString(lvv1.Rows[_rowIndex].Cells[i].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
                         }
                     }
-                    clipBoardString.Append(tmpColumnValue);
+                    clipBoardString.AppendLine(tmpColumnValue);
                     _rowIndex = _rowIndex + 1;
                 }
             }
