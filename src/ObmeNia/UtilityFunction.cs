@@ -18,6 +18,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using Web.Ziper.BZip2;
+using WebControlCS;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ObmeNia
@@ -227,6 +228,7 @@ namespace ObmeNia
                 try
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new DataSetBinder(true);
                     ds = (DataSet)bf.Deserialize(ms);
                 }
                 finally

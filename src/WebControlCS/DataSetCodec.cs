@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Web.Ziper.BZip2;
@@ -43,6 +45,7 @@ namespace WebControlCS
             Application.DoEvents();
 
             BinaryFormatter fb = new BinaryFormatter();
+            fb.Binder = new DataSetBinder(false);
             WebBinaryZipInStream webstream = new WebBinaryZipInStream(new MemoryStream(bData));
             byte[] vmcompressdsbytDs = (byte[])fb.Deserialize(webstream);
 
@@ -93,6 +96,7 @@ namespace WebControlCS
             Weblen = ResourceBytesA.GetInt32(512);
 
             BinaryFormatter fb = new BinaryFormatter();
+            fb.Binder = new DataSetBinder(true);
             WebBinaryZipInStream webstream = new WebBinaryZipInStream(new MemoryStream(webcompressdsbytDs));
             object objData = fb.Deserialize(webstream);
 
@@ -125,5 +129,36 @@ namespace WebControlCS
             return webComdsbyt;
         }
 
+    }
+
+    /// <summary>
+    /// Lets BinaryFormatter build only a byte array, or, where data sets are asked for, a DataSet and
+    /// the plain values, lists and System.Data types that it holds; any other type stops the read.
+    /// </summary>
+    internal sealed class DataSetBinder : SerializationBinder
+    {
+        private static readonly Type[] PlainTypes = { typeof(string), typeof(decimal), typeof(DateTime), typeof(TimeSpan), typeof(Guid), typeof(Version), typeof(object), typeof(ArrayList), typeof(Hashtable), typeof(BitArray) };
+        private readonly bool DataSets;
+
+        internal DataSetBinder(bool DataSets)
+        {
+            this.DataSets = DataSets;
+        }
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type vmType = Type.GetType(string.Concat(typeName, ", ", assemblyName), false);
+            Type vmElement = vmType;
+            while (vmElement != null && vmElement.HasElementType)
+            {
+                vmElement = vmElement.GetElementType();
+            }
+            if (vmType == typeof(byte[]) || (DataSets && vmElement != null && (vmElement.IsPrimitive || Array.IndexOf(PlainTypes, vmElement) >= 0
+                || vmElement.Assembly == typeof(DataSet).Assembly || typeof(DataSet).IsAssignableFrom(vmElement))))
+            {
+                return vmType;
+            }
+            throw new SerializationException(string.Format("The type {0} is not allowed in this data.", typeName));
+        }
     }
 }

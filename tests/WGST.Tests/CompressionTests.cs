@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Runtime.Serialization;
 using System.Text;
 using ObmeNia;
 using WebControlCS;
@@ -32,6 +33,14 @@ namespace WGST.Tests
 
             Assert.True(vmCompressed.Length < vmData.Length);
             Assert.Equal(vmData, DataSetCodec.DecompressByte(vmCompressed));
+        }
+
+        [Fact]
+        public void DecompressByteBuildsNothingButABytesArray()
+        {
+            byte[] vmCompressedSet = DataSetCodec.CompressDataSet(DataTests.InvoiceSet());
+
+            Assert.Throws<SerializationException>(() => DataSetCodec.DecompressByte(vmCompressedSet));
         }
 
         [Fact]
