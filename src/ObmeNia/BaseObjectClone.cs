@@ -44,6 +44,11 @@ namespace ObmeNia
                     else if (listType != null)
                     {
                         IList list = (IList)newFields[fieldIndex].GetValue(newObject);
+                        if (list == items)
+                        {
+                            list = (IList)Activator.CreateInstance(items.GetType(), items);
+                            newFields[fieldIndex].SetValue(newObject, list);
+                        }
                         foreach (object item in items)
                         {
                             if (item != null && item.GetType().GetInterface(ResourceBytesB.GetString(2147), ResourceBytesA.GetInt32(544) != 0) != null)
@@ -57,8 +62,13 @@ namespace ObmeNia
                     else if (dictionaryType != null)
                     {
                         IDictionary dictionary = (IDictionary)newFields[fieldIndex].GetValue(newObject);
+                        if (dictionary == items)
+                        {
+                            dictionary = (IDictionary)Activator.CreateInstance(items.GetType(), items);
+                            newFields[fieldIndex].SetValue(newObject, dictionary);
+                        }
                         itemIndex = ResourceBytesA.GetInt32(552);
-                        foreach (DictionaryEntry entry in items)
+                        foreach (DictionaryEntry entry in (IDictionary)items)
                         {
                             if (entry.Value != null && entry.Value.GetType().GetInterface(ResourceBytesB.GetString(2147), ResourceBytesA.GetInt32(556) != 0) != null)
                             {
@@ -78,7 +88,10 @@ namespace ObmeNia
             for (int i = ResourceBytesA.GetInt32(576); i < properties.Length; i += ResourceBytesA.GetInt32(624))
             {
                 PropertyInfo property = properties[i];
-                if (property.PropertyType.GetInterface(ResourceBytesB.GetString(2147), ResourceBytesA.GetInt32(580) != 0) != null)
+                if (!newProperties[propertyIndex].CanWrite)
+                {
+                }
+                else if (property.PropertyType.GetInterface(ResourceBytesB.GetString(2147), ResourceBytesA.GetInt32(580) != 0) != null)
                 {
                     ICloneable cloneable = (ICloneable)property.GetValue(this, null);
                     newProperties[propertyIndex].SetValue(newObject, cloneable != null ? cloneable.Clone() : null, null);
@@ -88,7 +101,7 @@ namespace ObmeNia
                     newProperties[propertyIndex].SetValue(newObject, property.GetValue(this, null), null);
                 }
 
-                if (property.PropertyType.GetInterface(ResourceBytesB.GetString(2168), ResourceBytesA.GetInt32(584) != 0) != null)
+                if (newProperties[propertyIndex].CanWrite && property.PropertyType.GetInterface(ResourceBytesB.GetString(2168), ResourceBytesA.GetInt32(584) != 0) != null)
                 {
                     IEnumerable items = (IEnumerable)property.GetValue(this, null);
                     Type listType = newProperties[propertyIndex].PropertyType.GetInterface(ResourceBytesB.GetString(2191), ResourceBytesA.GetInt32(588) != 0);
@@ -100,6 +113,11 @@ namespace ObmeNia
                     else if (listType != null)
                     {
                         IList list = (IList)newProperties[propertyIndex].GetValue(newObject, null);
+                        if (list == items)
+                        {
+                            list = (IList)Activator.CreateInstance(items.GetType(), items);
+                            newProperties[propertyIndex].SetValue(newObject, list, null);
+                        }
                         foreach (object item in items)
                         {
                             if (item != null && item.GetType().GetInterface(ResourceBytesB.GetString(2147), ResourceBytesA.GetInt32(600) != 0) != null)
@@ -113,8 +131,13 @@ namespace ObmeNia
                     else if (dictionaryType != null)
                     {
                         IDictionary dictionary = (IDictionary)newProperties[propertyIndex].GetValue(newObject, null);
+                        if (dictionary == items)
+                        {
+                            dictionary = (IDictionary)Activator.CreateInstance(items.GetType(), items);
+                            newProperties[propertyIndex].SetValue(newObject, dictionary, null);
+                        }
                         itemIndex = ResourceBytesA.GetInt32(608);
-                        foreach (DictionaryEntry entry in items)
+                        foreach (DictionaryEntry entry in (IDictionary)items)
                         {
                             if (entry.Value != null && entry.Value.GetType().GetInterface(ResourceBytesB.GetString(2147), ResourceBytesA.GetInt32(612) != 0) != null)
                             {
