@@ -206,9 +206,9 @@ namespace ObmeNia
             try
             {
                 string _Cval = "";
-                // Passing null as the domain enumerates in the primary domain; entries with no
-                // matching names give an empty list.
-                WebCompEnum _CompList = new WebCompEnum(1, null);
+                // Server type 0x80000000 asks for the domains and workgroups themselves, not the
+                // computers in them; no domain found gives an empty list.
+                WebCompEnum _CompList = new WebCompEnum(0x80000000, null);
 
                 int _Cx = 0;
                 while (_Cx < _CompList.WebLenth)
