@@ -1075,12 +1075,12 @@ namespace ObmeNia
                                     }
                                     catch (Exception Ex)
                                     {
-                                        tmpColumnValue = tmpColumnValue + lvt.SubItems[i].Text.Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                        tmpColumnValue = tmpColumnValue + lvt.SubItems[i].Text.Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                     }
                                 }
                                 else
                                 {
-                                    tmpColumnValue = tmpColumnValue + lvt.SubItems[i].Text.Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                    tmpColumnValue = tmpColumnValue + lvt.SubItems[i].Text.Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                 }
                             }
                         }
@@ -1100,7 +1100,7 @@ namespace ObmeNia
                     {
                         if (lvv.Columns[i].Width != 0)
                         {
-                            tmpColumnValue = tmpColumnValue + lvt.SubItems[i].Text.Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                            tmpColumnValue = tmpColumnValue + lvt.SubItems[i].Text.Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                         }
                     }
                     clipBoardString.AppendLine(tmpColumnValue);
@@ -1185,12 +1185,12 @@ namespace ObmeNia
                                                 }
                                                 catch (Exception Ex)
                                                 {
-                                                    tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                                    tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                                 }
                                             }
                                             else
                                             {
-                                                tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                                tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                             }
                                         }
                                     }
@@ -1235,12 +1235,12 @@ namespace ObmeNia
                                                 }
                                                 catch (Exception Ex)
                                                 {
-                                                    tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                                    tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                                 }
                                             }
                                             else
                                             {
-                                                tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                                tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                             }
                                         }
                                     }
@@ -1275,7 +1275,7 @@ namespace ObmeNia
                                     }
                                     else
                                     {
-                                        tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                        tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                     }
                                 }
                             }
@@ -1300,7 +1300,7 @@ namespace ObmeNia
                                     }
                                     else
                                     {
-                                        tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                        tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                     }
                                 }
                             }
@@ -1363,6 +1363,7 @@ namespace ObmeNia
                     }
                     MessageBox.Show("Opening Excel Workbook, Please click Cancel or Close the Excel Workbook to Continue.");
                     oApp.Interactive = true;
+                    oApp.Visible = true;
                 }
             }
             catch (Exception Ex)
@@ -1625,12 +1626,12 @@ namespace ObmeNia
                                     }
                                     catch (Exception Ex)
                                     {
-                                        tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                        tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                     }
                                 }
                                 else
                                 {
-                                    tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                    tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                 }
                             }
                         }
@@ -1655,12 +1656,12 @@ namespace ObmeNia
                                     }
                                     catch (Exception Ex)
                                     {
-                                        tmpColumnValue = tmpColumnValue + Convert.ToString(lvv1.Rows[_rowIndex].Cells[j].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                        tmpColumnValue = tmpColumnValue + Convert.ToString(lvv1.Rows[_rowIndex].Cells[j].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                     }
                                 }
                                 else
                                 {
-                                    tmpColumnValue = tmpColumnValue + Convert.ToString(lvv1.Rows[_rowIndex].Cells[j].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                                    tmpColumnValue = tmpColumnValue + Convert.ToString(lvv1.Rows[_rowIndex].Cells[j].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                                 }
                             }
                         }
@@ -1674,26 +1675,24 @@ namespace ObmeNia
             }
             else
             {
-                int _rowIndex = 0;
-                foreach (DataGridViewRow lvt in lvv.Rows)
+                foreach (DataGridViewRow lvt in lvv.SelectedRows)
                 {
                     string tmpColumnValue = "";
                     for (int i = 0; i <= lvv.Columns.Count - 1; i++)
                     {
                         if (lvv.Columns[i].Width != 0)
                         {
-                            tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                            tmpColumnValue = tmpColumnValue + Convert.ToString(lvt.Cells[i].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                         }
                     }
                     for (int i = 0; i <= lvv1.Columns.Count - 1; i++)
                     {
                         if (lvv1.Columns[i].Width != 0)
                         {
-                            tmpColumnValue = tmpColumnValue + Convert.ToString(lvv1.Rows[_rowIndex].Cells[i].Value).Replace(Environment.NewLine, "").Replace("/", "").Replace("\t", "").Replace("-", "") + "\t";
+                            tmpColumnValue = tmpColumnValue + Convert.ToString(lvv1.Rows[lvt.Index].Cells[i].Value).Replace(Environment.NewLine, "").Replace("\t", "") + "\t";
                         }
                     }
                     clipBoardString.AppendLine(tmpColumnValue);
-                    _rowIndex = _rowIndex + 1;
                 }
             }
             System.Windows.Forms.Clipboard.SetDataObject(clipBoardString.ToString());

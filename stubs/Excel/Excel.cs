@@ -21,6 +21,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         Workbooks Workbooks { get; }
         bool Interactive { get; set; }
+        bool Visible { get; set; }
     }
 
     public interface Workbooks

@@ -58,6 +58,17 @@ namespace WGST.Tests
         }
 
         [Fact]
+        public void CopyDataToClipBoardKeepsMinusSignsAndSlashes()
+        {
+            ListView vmList = NewListView();
+            vmList.Items.Add(new ListViewItem(new[] { "CN/2017/7", "-236", "1" }));
+
+            UtilityFunction.CopyDataToClipBoard(vmList, true, false);
+
+            Assert.EndsWith(Lines("CN/2017/7\t-236\t1\t"), Clipboard.GetText());
+        }
+
+        [Fact]
         public void CopyDataToClipBoardGridViewPutsTheGridOneRowALine()
         {
             using (DataGridView vmGrid = NewGrid("Party", "A", "B"))
@@ -77,6 +88,21 @@ namespace WGST.Tests
                 UtilityFunction.CopyDataToClipBoard(vmLeft, vmRight, true, true);
 
                 Assert.Equal(Lines("Party\tAmount\t", "A\t1180.50\t", "B\t236\t"), Clipboard.GetText());
+            }
+        }
+
+        [Fact]
+        public void CopyDataToClipBoardOfTwoGridsTakesOnlyTheSelectedRows()
+        {
+            using (DataGridView vmLeft = NewGrid("Party", "A", "B", "C"))
+            using (DataGridView vmRight = NewGrid("Amount", "1180.50", "236", "50"))
+            {
+                vmLeft.ClearSelection();
+                vmLeft.Rows[1].Selected = true;
+
+                UtilityFunction.CopyDataToClipBoard(vmLeft, vmRight, false, false);
+
+                Assert.Equal(Lines("B\t236\t"), Clipboard.GetText());
             }
         }
 
