@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using ObmeNia;
 using SingletonHolders;
 
 namespace WGST
@@ -87,13 +88,13 @@ namespace WGST
             {
                 if (rbn_Sql.Checked)
                 {
-                    SaveSQLDatabase();
+                    if (!SaveSQLDatabase()) return;
                     SaveLoadtoolStripButton = (ResourceBytesA.GetInt32(28) != 0);
                     this.Close();
                 }
                 else if (rbn_MySql.Checked)
                 {
-                    SaveMySqlDatabase();
+                    if (!SaveMySqlDatabase()) return;
                     SaveLoadtoolStripButton = (ResourceBytesA.GetInt32(32) != 0);
                     this.Close();
                 }
@@ -104,15 +105,15 @@ namespace WGST
         /// <summary>
         /// 儲存SQLService的連線資料庫
         /// </summary>
-        void SaveSQLDatabase()
+        Boolean SaveSQLDatabase()
         {
             StringBuilder vm_XMLWrite = new StringBuilder();
             vm_XMLWrite.Append(ResourceBytesB.GetString(169));
             vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(202), ResourceBytesA.GetInt32(36), ResourceBytesB.GetString(233)));
             vm_XMLWrite.Append(ResourceBytesB.GetString(264));
-            vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(289), txt_serverIP.Text.Trim(), ResourceBytesB.GetString(310)));
+            vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(289), UtilityFunction.XMLEncode(txt_serverIP.Text.Trim()), ResourceBytesB.GetString(310)));
             vm_XMLWrite.Append(ResourceBytesB.GetString(333));
-            vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(408), txt_user_ID.Text.Trim(), ResourceBytesB.GetString(429)));
+            vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(408), UtilityFunction.XMLEncode(txt_user_ID.Text.Trim()), ResourceBytesB.GetString(429)));
             vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(452), CipherSupport.Encrypt(txt_user_password.Text.Trim()), ResourceBytesB.GetString(473)));
             vm_XMLWrite.Append(ResourceBytesB.GetString(496));
             vm_XMLWrite.Append(ResourceBytesB.GetString(523));
@@ -141,14 +142,16 @@ namespace WGST
             }
             catch (Exception err)
             {
-
+                MessageBox.Show(err.Message);
+                return false;
             }
+            return true;
         }
 
         /// <summary>
         /// 儲存MySQL的連線資料庫
         /// </summary>
-        void SaveMySqlDatabase()
+        Boolean SaveMySqlDatabase()
         {
             StringBuilder vm_XMLWrite = new StringBuilder();
             vm_XMLWrite.Append(ResourceBytesB.GetString(169));
@@ -162,11 +165,11 @@ namespace WGST
             vm_XMLWrite.Append(ResourceBytesB.GetString(496));
             vm_XMLWrite.Append(ResourceBytesB.GetString(523));
             vm_XMLWrite.Append(ResourceBytesB.GetString(550));
-            vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(289), txt_serverIP.Text.Trim(), ResourceBytesB.GetString(310)));
+            vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(289), UtilityFunction.XMLEncode(txt_serverIP.Text.Trim()), ResourceBytesB.GetString(310)));
             vm_XMLWrite.Append(ResourceBytesB.GetString(333));
-            vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(408), txt_user_ID.Text.Trim(), ResourceBytesB.GetString(429)));
+            vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(408), UtilityFunction.XMLEncode(txt_user_ID.Text.Trim()), ResourceBytesB.GetString(429)));
             vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(452), CipherSupport.Encrypt(txt_user_password.Text.Trim()), ResourceBytesB.GetString(473)));
-            vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(1017), txt_DatabaseName.Text.Trim(), ResourceBytesB.GetString(1030)));
+            vm_XMLWrite.Append(string.Concat(ResourceBytesB.GetString(1017), UtilityFunction.XMLEncode(txt_DatabaseName.Text.Trim()), ResourceBytesB.GetString(1030)));
             vm_XMLWrite.Append(ResourceBytesB.GetString(767));
             vm_XMLWrite.Append(ResourceBytesB.GetString(798));
 
@@ -186,8 +189,10 @@ namespace WGST
             }
             catch (Exception err)
             {
-
+                MessageBox.Show(err.Message);
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -275,7 +280,7 @@ namespace WGST
         /// <summary>
         /// 儲存資料庫資訊
         /// </summary>
-        public void CreateDatabaseType()
+        public Boolean CreateDatabaseType()
         {
             StringBuilder vm_XMLWrite = new StringBuilder();
             vm_XMLWrite.Append(ResourceBytesB.GetString(169));
@@ -313,8 +318,9 @@ namespace WGST
             }
             catch (Exception err)
             {
-
+                return false;
             }
+            return true;
         }
         #endregion
 
