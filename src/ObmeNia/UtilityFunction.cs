@@ -17,7 +17,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using Web.Ziper.BZip2;
+using ICSharpCode.SharpZipLib.BZip2;
 using WebControlCS;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -1377,10 +1377,8 @@ namespace ObmeNia
         {
             BinaryFormatter bin = new BinaryFormatter();
             MemoryStream memStream = new MemoryStream();
-            WebBinaryZipOutStream compressionStream = new WebBinaryZipOutStream(memStream);
-            object obj = Dataobject;
-            bin.Serialize(compressionStream, obj);
-            compressionStream.Finish();
+            BZip2OutputStream compressionStream = new BZip2OutputStream(memStream);
+            bin.Serialize(compressionStream, Dataobject);
             compressionStream.Close();
 
             return memStream.ToArray();
@@ -1389,7 +1387,7 @@ namespace ObmeNia
         public static object GetByteObject(byte[] bData)
         {
             BinaryFormatter bin = new BinaryFormatter();
-            WebBinaryZipInStream decompressionStream = new WebBinaryZipInStream(new MemoryStream(bData));
+            BZip2InputStream decompressionStream = new BZip2InputStream(new MemoryStream(bData));
             return bin.Deserialize(decompressionStream);
         }
         public static long ConvertInSecond(DateTime endDate)

@@ -5,7 +5,7 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
-using Web.Ziper.BZip2;
+using ICSharpCode.SharpZipLib.BZip2;
 using SingletonHolders;
 
 namespace WebControlCS
@@ -28,7 +28,7 @@ namespace WebControlCS
             object objData = src;
             BinaryFormatter fb = new BinaryFormatter();
             MemoryStream webcomStream = new MemoryStream();
-            WebBinaryZipOutStream webXp = new WebBinaryZipOutStream(webcomStream);
+            BZip2OutputStream webXp = new BZip2OutputStream(webcomStream);
             fb.Serialize(webXp, objData);
             webXp.Flush();
             webXp.Close();
@@ -46,7 +46,7 @@ namespace WebControlCS
 
             BinaryFormatter fb = new BinaryFormatter();
             fb.Binder = new DataSetBinder(false);
-            WebBinaryZipInStream webstream = new WebBinaryZipInStream(new MemoryStream(bData));
+            BZip2InputStream webstream = new BZip2InputStream(new MemoryStream(bData));
             byte[] vmcompressdsbytDs = (byte[])fb.Deserialize(webstream);
 
             Application.DoEvents();
@@ -97,7 +97,7 @@ namespace WebControlCS
 
             BinaryFormatter fb = new BinaryFormatter();
             fb.Binder = new DataSetBinder(true);
-            WebBinaryZipInStream webstream = new WebBinaryZipInStream(new MemoryStream(webcompressdsbytDs));
+            BZip2InputStream webstream = new BZip2InputStream(new MemoryStream(webcompressdsbytDs));
             object objData = fb.Deserialize(webstream);
 
             Application.DoEvents();
@@ -119,7 +119,7 @@ namespace WebControlCS
             object objData = dsData;
             BinaryFormatter fb = new BinaryFormatter();
             MemoryStream webcomStream = new MemoryStream();
-            WebBinaryZipOutStream webXp = new WebBinaryZipOutStream(webcomStream);
+            BZip2OutputStream webXp = new BZip2OutputStream(webcomStream);
             fb.Serialize(webXp, objData);
             webXp.Flush();
             webXp.Close();
