@@ -135,16 +135,16 @@ namespace ObmeNia
         {
             bool ReturnValue = true;
 
-            WinServiceHelper SCWervice = new WinServiceHelper("Lanrorex_Utility", ".");
-            if (SCWervice.GetServiceStatus() == 0)
+            WinServiceHelper MysqlService = new WinServiceHelper("Lanrorex_Utility", ".");
+            if (MysqlService.GetServiceStatus() == ServiceStatus.Exist)
             {
-                if (SCWervice.IsServiceStartedOrRunning() == false)
+                if (MysqlService.IsServiceStartedOrRunning() == false)
                 {
-                    SCWervice.StartServices();
+                    MysqlService.StartServices();
                 }
-                ReturnValue = SCWervice.IsServiceStartedOrRunning();
+                ReturnValue = MysqlService.IsServiceStartedOrRunning();
             }
-            SCWervice = null;
+            MysqlService = null;
             return ReturnValue;
         }
 
@@ -152,16 +152,16 @@ namespace ObmeNia
         {
             bool ReturnValue = true;
 
-            WinServiceHelper SCWervice = new WinServiceHelper("Lanrorex_Utility", ".");
-            if (SCWervice.GetServiceStatus() == 0)
+            WinServiceHelper MysqlService = new WinServiceHelper("Lanrorex_Utility", ".");
+            if (MysqlService.GetServiceStatus() == ServiceStatus.Exist)
             {
-                if (SCWervice.IsServiceStartedOrRunning() == true)
+                if (MysqlService.IsServiceStartedOrRunning() == true)
                 {
-                    SCWervice.StopServices();
+                    MysqlService.StopServices();
                 }
-                ReturnValue = SCWervice.IsServiceStartedOrRunning();
+                ReturnValue = MysqlService.IsServiceStartedOrRunning();
             }
-            SCWervice = null;
+            MysqlService = null;
             return ReturnValue;
 
         }
@@ -178,8 +178,8 @@ namespace ObmeNia
                     {
                         string StrFile = File.ReadAllText(FilePath);
                         int DataPos;
-                        string UpdateDrive;
-                        string UpdateLetter;
+                        string TextToMarker;
+                        string TextAfterMarker;
                         if (StrFile.Contains("LANROREX_UTILITY_SETTING_MARKER") == false)
                         {
                             DataPos = StrFile.IndexOf("More tools");
@@ -187,8 +187,8 @@ namespace ObmeNia
                             {
                                 try
                                 {
-                                    UpdateDrive = StrFile.Substring(0, DataPos + 11) + Environment.NewLine + "LANROREX_UTILITY_SETTING_MARKER_LINE" + Environment.NewLine;
-                                    UpdateLetter = StrFile.Substring(DataPos + 11);
+                                    TextToMarker = StrFile.Substring(0, DataPos + 11) + Environment.NewLine + "LANROREX_UTILITY_SETTING_MARKER_LINE" + Environment.NewLine;
+                                    TextAfterMarker = StrFile.Substring(DataPos + 11);
                                     try
                                     {
                                         File.Copy(MyPath + "\\my.ini", MyPath + "\\my_backup.ini", true);
@@ -196,10 +196,10 @@ namespace ObmeNia
                                     catch
                                     {
                                     }
-                                    File.WriteAllText(FilePath, UpdateDrive + UpdateLetter);
-                                    bool bolCheck = UtilityFunction.CheckandStopMysql();
+                                    File.WriteAllText(FilePath, TextToMarker + TextAfterMarker);
+                                    UtilityFunction.CheckandStopMysql();
                                     System.Threading.Thread.Sleep(2000);
-                                    bool bolCheck1 = UtilityFunction.CheckandRunMysql();
+                                    UtilityFunction.CheckandRunMysql();
                                     string spath = System.Windows.Forms.Application.StartupPath + "/MySQLPath.xml";
                                     File.WriteAllText(spath, DateTime.Now.ToString());
                                 }
@@ -235,7 +235,7 @@ namespace ObmeNia
                 {
                     if (ms != null)
                     {
-                        ((System.IDisposable)ms).Dispose();
+                        ms.Dispose();
                     }
                 }
             }
@@ -264,7 +264,7 @@ namespace ObmeNia
                     {
                         if (ms != null)
                         {
-                            ((System.IDisposable)ms).Dispose();
+                            ms.Dispose();
                         }
                     }
                 }
@@ -308,7 +308,7 @@ namespace ObmeNia
                 {
                     if (ms != null)
                     {
-                        ((System.IDisposable)ms).Dispose();
+                        ms.Dispose();
                     }
                 }
             }
@@ -520,27 +520,27 @@ namespace ObmeNia
             }
             else
             {
-                bool isConvert = double.TryParse(Value.ToString(), out ConvertDouble);
+                double.TryParse(Value.ToString(), out ConvertDouble);
             }
             return ConvertDouble;
         }
 
         public static decimal DBNullTodecimal(object Value)
         {
-            decimal ConvertDouble = 0;
+            decimal ConvertDecimal = 0;
             if (Value == null)
             {
-                ConvertDouble = 0;
+                ConvertDecimal = 0;
             }
             else if (Convert.IsDBNull(Value))
             {
-                ConvertDouble = 0;
+                ConvertDecimal = 0;
             }
             else
             {
-                bool isConvert = decimal.TryParse(Value.ToString(), out ConvertDouble);
+                decimal.TryParse(Value.ToString(), out ConvertDecimal);
             }
-            return ConvertDouble;
+            return ConvertDecimal;
         }
 
         public static dynamic DecimalToDynamic(decimal Value)
@@ -567,20 +567,20 @@ namespace ObmeNia
 
         public static long DBNullToLong(object Value)
         {
-            long ConvertDouble = 0;
+            long ConvertLong = 0;
             if (Value == null)
             {
-                ConvertDouble = 0;
+                ConvertLong = 0;
             }
             else if (Convert.IsDBNull(Value))
             {
-                ConvertDouble = 0;
+                ConvertLong = 0;
             }
             else
             {
-                bool isConvert = long.TryParse(Value.ToString().Trim(), out ConvertDouble);
+                long.TryParse(Value.ToString().Trim(), out ConvertLong);
             }
-            return ConvertDouble;
+            return ConvertLong;
         }
 
         public static long ConvertDateStrtoLong(string datestr)
@@ -595,7 +595,7 @@ namespace ObmeNia
                     string SreturnFormation = datestr.Replace("/", "").Replace("_", "");
                     if (SreturnFormation.Trim().Length == 8)
                     {
-                        bool isNumeric = long.TryParse(SreturnFormation.Substring(4, 4) + SreturnFormation.Substring(2, 2) + SreturnFormation.Substring(0, 2), out iReturn);
+                        long.TryParse(SreturnFormation.Substring(4, 4) + SreturnFormation.Substring(2, 2) + SreturnFormation.Substring(0, 2), out iReturn);
                     }
                 }
             }
@@ -846,11 +846,11 @@ namespace ObmeNia
         /// <param name="obj_ListViewSummary">The columns to sum and their number formats.</param>
         public static void ListViewSum(ListView LVW, List<ListViewSummary> obj_ListViewSummary)
         {
-            ArrayList TmpColumnName = new ArrayList();
-            ListViewItem Updateitem = LVW.Items.Add("");
+            ArrayList ColumnTotals = new ArrayList();
+            LVW.Items.Add("");
             for (int i = 0; i < LVW.Columns.Count; i++)
             {
-                int iReturn = TmpColumnName.Add("");
+                ColumnTotals.Add("");
             }
             foreach (ListViewSummary lvs in obj_ListViewSummary)
             {
@@ -860,16 +860,16 @@ namespace ObmeNia
                     //convert the items to double and add them together
                     Total = Total + System.Convert.ToDouble(LVW.Items[i].SubItems[lvs.column_index].Text);
                 }
-                TmpColumnName[lvs.column_index] = Total.ToString(lvs.decimal_format);
+                ColumnTotals[lvs.column_index] = Total.ToString(lvs.decimal_format);
             }
 
             //Now Add the Cloum Name Value to General Column
             ListViewItem item = LVW.Items.Add("");
             item.Font = new Font("Tahoma", 8.25F, FontStyle.Bold);
-            for (int i = 0; i <= TmpColumnName.Count - 1; i++)
+            for (int i = 0; i <= ColumnTotals.Count - 1; i++)
             {
                 ListViewItem.ListViewSubItem subItem = (i == 0) ? item.SubItems[0] : item.SubItems.Add("");
-                subItem.Text = (DBNullTodouble(TmpColumnName[i]) != 0.0) ? Convert.ToString(TmpColumnName[i]) : "";
+                subItem.Text = (DBNullTodouble(ColumnTotals[i]) != 0.0) ? Convert.ToString(ColumnTotals[i]) : "";
                 item.BackColor = Color.FromArgb(255, 255, 204);
             }
         }
@@ -1446,7 +1446,7 @@ namespace ObmeNia
                 {
                     if (exp.Trim().Length == 6)
                     {
-                        bool isnumeric = Int32.TryParse(exp.Substring(0, 2), out iReturn);
+                        Int32.TryParse(exp.Substring(0, 2), out iReturn);
                     }
                 }
             }
@@ -1462,7 +1462,7 @@ namespace ObmeNia
                 {
                     if (exp.Trim().Length == 6)
                     {
-                        bool isnumeric = Int32.TryParse(exp.Substring(2, 4), out iReturn);
+                        Int32.TryParse(exp.Substring(2, 4), out iReturn);
                     }
                 }
             }
