@@ -22,20 +22,19 @@ namespace WebControlCS
         ///壓縮資料
         public static Byte[] CompressByte(Byte[] src)
         {
-            byte[] webComdsbyt;
+            byte[] compressedBytes;
             Application.DoEvents();
 
-            object objData = src;
             BinaryFormatter fb = new BinaryFormatter();
-            MemoryStream webcomStream = new MemoryStream();
-            BZip2OutputStream webXp = new BZip2OutputStream(webcomStream);
-            fb.Serialize(webXp, objData);
-            webXp.Flush();
-            webXp.Close();
+            MemoryStream memStream = new MemoryStream();
+            BZip2OutputStream zipStream = new BZip2OutputStream(memStream);
+            fb.Serialize(zipStream, src);
+            zipStream.Flush();
+            zipStream.Close();
 
             Application.DoEvents();
-            webComdsbyt = webcomStream.ToArray();
-            return webComdsbyt;
+            compressedBytes = memStream.ToArray();
+            return compressedBytes;
         }
 
         //解壓縮資料
@@ -46,38 +45,38 @@ namespace WebControlCS
 
             BinaryFormatter fb = new BinaryFormatter();
             fb.Binder = new DataSetBinder(false);
-            BZip2InputStream webstream = new BZip2InputStream(new MemoryStream(bData));
-            byte[] vmcompressdsbytDs = (byte[])fb.Deserialize(webstream);
+            BZip2InputStream zipStream = new BZip2InputStream(new MemoryStream(bData));
+            byte[] decompressedBytes = (byte[])fb.Deserialize(zipStream);
 
             Application.DoEvents();
-            return vmcompressdsbytDs;
+            return decompressedBytes;
 
         }
 
         //讀取完整檔案
-        public static byte[] ReadFullStream(System.IO.Stream webcomstream)
+        public static byte[] ReadFullStream(System.IO.Stream stream)
         {
             byte[] buffer = new byte[ResourceBytesA.GetInt32(496)];
             byte[] result = null;
 
-            System.IO.MemoryStream webmemStream = new System.IO.MemoryStream();
+            System.IO.MemoryStream memStream = new System.IO.MemoryStream();
             try
             {
                 while (true)
                 {
-                    int cszCnt = webcomstream.Read(buffer, ResourceBytesA.GetInt32(500), buffer.Length);
-                    if (cszCnt <= ResourceBytesA.GetInt32(504))
+                    int readCount = stream.Read(buffer, ResourceBytesA.GetInt32(500), buffer.Length);
+                    if (readCount <= ResourceBytesA.GetInt32(504))
                     {
 
-                        result = webmemStream.ToArray();
+                        result = memStream.ToArray();
                         break;
                     }
-                    webmemStream.Write(buffer, ResourceBytesA.GetInt32(508), cszCnt);
+                    memStream.Write(buffer, ResourceBytesA.GetInt32(508), readCount);
                 }
             }
             finally
             {
-                if (webmemStream != null) webmemStream.Dispose();
+                if (memStream != null) memStream.Dispose();
             } 
 
             return result;
@@ -86,10 +85,10 @@ namespace WebControlCS
         /// <summary>
         /// 解壓縮資料集方法
         /// </summary>
-        /// <param name="webcompressdsbytDs">壓縮後的資料</param>
+        /// <param name="compressedData">壓縮後的資料</param>
         /// <returns>資料集資料</returns>
         //解壓縮資料集
-        public static DataSet DecompressDataSet(Byte[] webcompressdsbytDs, out Int32 Weblen)
+        public static DataSet DecompressDataSet(Byte[] compressedData, out Int32 Weblen)
         {
             Application.DoEvents();
 
@@ -97,8 +96,8 @@ namespace WebControlCS
 
             BinaryFormatter fb = new BinaryFormatter();
             fb.Binder = new DataSetBinder(true);
-            BZip2InputStream webstream = new BZip2InputStream(new MemoryStream(webcompressdsbytDs));
-            object objData = fb.Deserialize(webstream);
+            BZip2InputStream zipStream = new BZip2InputStream(new MemoryStream(compressedData));
+            object objData = fb.Deserialize(zipStream);
 
             Application.DoEvents();
             return (DataSet)objData;
@@ -113,20 +112,19 @@ namespace WebControlCS
         ///壓縮資料集
         public static Byte[] CompressDataSet(DataSet dsData)
         {
-            byte[] webComdsbyt;
+            byte[] compressedBytes;
             Application.DoEvents();
 
-            object objData = dsData;
             BinaryFormatter fb = new BinaryFormatter();
-            MemoryStream webcomStream = new MemoryStream();
-            BZip2OutputStream webXp = new BZip2OutputStream(webcomStream);
-            fb.Serialize(webXp, objData);
-            webXp.Flush();
-            webXp.Close();
+            MemoryStream memStream = new MemoryStream();
+            BZip2OutputStream zipStream = new BZip2OutputStream(memStream);
+            fb.Serialize(zipStream, dsData);
+            zipStream.Flush();
+            zipStream.Close();
 
             Application.DoEvents();
-            webComdsbyt = webcomStream.ToArray();
-            return webComdsbyt;
+            compressedBytes = memStream.ToArray();
+            return compressedBytes;
         }
 
     }
