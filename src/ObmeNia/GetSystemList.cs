@@ -6,8 +6,6 @@ namespace ObmeNia
 {
     public class WebCompEnum : IEnumerable, IDisposable
     {
-        private static int _Ddtype;
-        private static int _Entrere;
         private NetworkComputersList[] _ListComp;
         private string _LastError;
 
@@ -22,24 +20,24 @@ namespace ObmeNia
             public string Comment;
         }
 
-        public WebCompEnum(uint _Stype, string DomainName)
+        public WebCompEnum(uint ServerType, string DomainName)
         {
             _LastError = "";
-            IntPtr pt = IntPtr.Zero;
+            IntPtr buffer = IntPtr.Zero;
 
-            Type _t = typeof(NativeServerInfo);
+            Type infoType = typeof(NativeServerInfo);
             try
             {
-                int dEnt;
-                int tEn;
-                int Sc = NetServerEnum(null, 101, out pt, -1, out dEnt, out tEn, _Stype, DomainName, IntPtr.Zero);
+                int entriesRead;
+                int totalEntries;
+                int status = NetServerEnum(null, 101, out buffer, -1, out entriesRead, out totalEntries, ServerType, DomainName, IntPtr.Zero);
 
                 // Any nonzero status leaves _ListComp null, so WebLenth reports 0 and LastError
                 // carries the code; callers must check LastError to tell a failure from an empty
                 // network.
-                if (Sc != 0)
+                if (status != 0)
                 {
-                    switch (Sc)
+                    switch (status)
                     {
                         case 53:
                             _LastError = "Error :53 - Computer name not found";
@@ -48,33 +46,33 @@ namespace ObmeNia
                             _LastError = "Error :234 - More data is available";
                             return;
                         default:
-                            _LastError = String.Format("Error :{0}", Sc);
+                            _LastError = String.Format("Error :{0}", status);
                             return;
                     }
                 }
-                // dEnt counts only the entries that arrived in this buffer; with a preferred size
+                // entriesRead counts only the entries that arrived in this buffer; with a preferred size
                 // of -1 the call is asked to return everything in one buffer, so no resume loop
                 // follows.
-                _ListComp = new NetworkComputersList[dEnt];
+                _ListComp = new NetworkComputersList[entriesRead];
 
-                long _ix = pt.ToInt64();
-                NativeServerInfo dSinf;
-                for (int i = 0; i < dEnt; i++)
+                long address = buffer.ToInt64();
+                NativeServerInfo serverInfo;
+                for (int i = 0; i < entriesRead; i++)
                 {
                     // Each entry is read at the address advanced by the managed struct size; this
                     // only walks the native array correctly while the struct layout matches the
                     // level 101 record asked for in the call.
-                    dSinf = (NativeServerInfo)Marshal.PtrToStructure(new IntPtr(_ix), _t);
-                    _ListComp[i] = new NetworkComputersList(dSinf);
-                    _ix += Marshal.SizeOf(_t);
+                    serverInfo = (NativeServerInfo)Marshal.PtrToStructure(new IntPtr(address), infoType);
+                    _ListComp[i] = new NetworkComputersList(serverInfo);
+                    address += Marshal.SizeOf(infoType);
                 }
             }
             finally
             {
                 // The buffer is released even when the call fails or marshaling throws; every
                 // string is copied into managed memory before this runs.
-                int LastErr = NetApiBufferFree(pt);
-                pt = IntPtr.Zero;
+                NetApiBufferFree(buffer);
+                buffer = IntPtr.Zero;
             }
         }
 
@@ -108,19 +106,19 @@ namespace ObmeNia
             _ListComp = null; 
         }
 
-        public NetworkComputersList this[int _Item]
+        public NetworkComputersList this[int index]
         {
-            get { return _ListComp[_Item]; }
+            get { return _ListComp[index]; }
         }
 
         [DllImport("Netapi32", CharSet = CharSet.Unicode)]
         private static extern int NetServerEnum(
             string _ServerName,
             int _level, // level 100, 101
-            out IntPtr _Buf, // pointer to buffer 
-            int _PriMaxSize, // preferred maximum length of the buffer
+            out IntPtr bufptr, // pointer to buffer 
+            int prefmaxlen, // preferred maximum length of the buffer
             out int entries, // found entries 
-            out int toleaveofentries,
+            out int totalentries,
             uint servertype, // server type 
             [MarshalAs(UnmanagedType.LPWStr)]string domain, // Domain/Workgroup
             IntPtr resume_key
@@ -133,27 +131,27 @@ namespace ObmeNia
 
         public struct NetworkComputersList
         {
-           private WebCompEnum.NativeServerInfo _WebInfo;
-            internal NetworkComputersList(WebCompEnum.NativeServerInfo fs)
+           private WebCompEnum.NativeServerInfo _Info;
+            internal NetworkComputersList(WebCompEnum.NativeServerInfo info)
             {
-                _WebInfo = fs;
+                _Info = info;
             }
 
             public string ServerName
             {
-                get { return _WebInfo.Name; }
+                get { return _Info.Name; }
             }
             public string ServerComment
             {
-                get { return _WebInfo.Comment; }
+                get { return _Info.Comment; }
             }
             public int ServerMajorVersion
             {
-                get { return _WebInfo.VersionMajor; }
+                get { return _Info.VersionMajor; }
             }
             public int ServerMinorVersion
             {
-                get { return _WebInfo.VersionMinor; }
+                get { return _Info.VersionMinor; }
             }
 
         }
@@ -161,21 +159,21 @@ namespace ObmeNia
         public class CompEnumerator : IEnumerator
         {
             private NetworkComputersList[] _Items;
-            private int _Post;
+            private int _Position;
 
-            internal CompEnumerator(NetworkComputersList[] aw)
+            internal CompEnumerator(NetworkComputersList[] items)
             {
-                _Items = aw;
-                _Post = -1;
+                _Items = items;
+                _Position = -1;
             }
 
             public void Reset()
             {
-                _Post = -1;
+                _Position = -1;
             }
             public object Current
             {
-                get { return _Items[_Post]; }
+                get { return _Items[_Position]; }
             }
             public bool MoveNext()
             {
@@ -183,9 +181,9 @@ namespace ObmeNia
 
                 // The index stops at Length, so further MoveNext calls keep returning false
                 // instead of running past the end.
-                if (_Post < _Items.Length) _Post++;
+                if (_Position < _Items.Length) _Position++;
 
-                return (_Post != _Items.Length);
+                return (_Position != _Items.Length);
             }
         }
         
@@ -194,7 +192,7 @@ namespace ObmeNia
     public class GetSystemList
     {
         [DllImport("iphlpapi.dll", ExactSpelling = true)]
-        public static extern int SendARP(int _IpDest, int _IPSource, [Out] byte[] _AddrMc, ref int _Addlentgh);
+        public static extern int SendARP(int DestIP, int SrcIP, [Out] byte[] pMacAddr, ref int PhyAddrLen);
 
         public GetSystemList()
         {
@@ -205,18 +203,18 @@ namespace ObmeNia
             ArrayList _Array = new ArrayList();
             try
             {
-                string _Cval = "";
+                string _Name = "";
                 // Server type 0x80000000 asks for the domains and workgroups themselves, not the
                 // computers in them; no domain found gives an empty list.
                 WebCompEnum _CompList = new WebCompEnum(0x80000000, null);
 
-                int _Cx = 0;
-                while (_Cx < _CompList.WebLenth)
+                int _Index = 0;
+                while (_Index < _CompList.WebLenth)
                 {
-                    WebCompEnum.NetworkComputersList _WebComp = _CompList[_Cx];
-                    _Cval = _WebComp.ServerName;
-                    int _Anw = _Array.Add(_Cval);
-                    _Cx++;
+                    WebCompEnum.NetworkComputersList _Domain = _CompList[_Index];
+                    _Name = _Domain.ServerName;
+                    _Array.Add(_Name);
+                    _Index++;
                 }
             _CompList.Dispose();
               _CompList = null;
@@ -235,19 +233,18 @@ namespace ObmeNia
                 // The domain is passed as the domain argument, so only computers in that domain or
                 // workgroup are returned.
                 WebCompEnum _CompList = new WebCompEnum(5000000, Dname);
-                int _exe = _CompList.WebLenth;
                 // A failed lookup returns an empty list rather than a partial one.
                 if (string.IsNullOrEmpty(_CompList.LastError))
                 {
                     IEnumerator _Comp = _CompList.GetEnumerator();
 
-                    int _Nx = 0;
+                    int _Index = 0;
                     // The enumerator only counts steps; names are read by index from the same
                     // array, so both stay in step.
                     while (_Comp.MoveNext())
                     {
-                        int _Sh = _Array.Add(_CompList[_Nx].ServerName);
-                        _Nx++;
+                        _Array.Add(_CompList[_Index].ServerName);
+                        _Index++;
                     }
                 }
                 _CompList.Dispose();
@@ -264,15 +261,15 @@ namespace ObmeNia
             ArrayList _Array = new ArrayList();
             try
             {
-                ArrayList _Dom = NameOfDomain();
+                ArrayList _Domains = NameOfDomain();
                 // Each domain is enumerated separately; a domain that fails simply adds no names,
                 // and names seen in more than one domain are added each time.
-                for (int _Ix = 0; _Ix < _Dom.Count; _Ix++)
+                for (int _DomainIndex = 0; _DomainIndex < _Domains.Count; _DomainIndex++)
                 {
-                    ArrayList _ListComPut = ListDomainCompName((string) _Dom[_Ix]);
-                    for (int _Meja = 0; _Meja < _ListComPut.Count; _Meja++)
+                    ArrayList _Computers = ListDomainCompName((string) _Domains[_DomainIndex]);
+                    for (int _ComputerIndex = 0; _ComputerIndex < _Computers.Count; _ComputerIndex++)
                     {
-                        int _Ghu = _Array.Add(_ListComPut[_Meja]);
+                        _Array.Add(_Computers[_ComputerIndex]);
                     }
                 }
             }
