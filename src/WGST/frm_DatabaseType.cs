@@ -15,7 +15,7 @@ namespace WGST
         //表單開啟時的狀態，0=代表~才顯示此表單
         private int FormOpenType = 0;
         //開啟對象(按鈕)，是否為儲存設定資料SaveData
-        private Boolean SaveLoadtoolStripButton = false;
+        private Boolean SaveData = false;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox grp_DatabaseType;
@@ -42,7 +42,7 @@ namespace WGST
         public void SendOption(int FormOpenType)
         {
             this.FormOpenType = FormOpenType;
-            SaveLoadtoolStripButton = (ResourceBytesA.GetInt32(0) != 0);
+            SaveData = (ResourceBytesA.GetInt32(0) != 0);
         }
 
         void EnableSQLDatabase(object sender, System.EventArgs e)
@@ -89,13 +89,13 @@ namespace WGST
                 if (rbn_Sql.Checked)
                 {
                     if (!SaveSQLDatabase()) return;
-                    SaveLoadtoolStripButton = (ResourceBytesA.GetInt32(28) != 0);
+                    SaveData = (ResourceBytesA.GetInt32(28) != 0);
                     this.Close();
                 }
                 else if (rbn_MySql.Checked)
                 {
                     if (!SaveMySqlDatabase()) return;
-                    SaveLoadtoolStripButton = (ResourceBytesA.GetInt32(32) != 0);
+                    SaveData = (ResourceBytesA.GetInt32(32) != 0);
                     this.Close();
                 }
             }
@@ -202,26 +202,26 @@ namespace WGST
         {
             if (rbn_Sql.Checked)
             {
-                string vmPathforLog;
-                vmPathforLog = string.Concat(Application.StartupPath, ResourceBytesB.GetString(833));
+                string vmpath;
+                vmpath = string.Concat(Application.StartupPath, ResourceBytesB.GetString(833));
                 System.Xml.XmlDataDocument vm_xmldoc = new System.Xml.XmlDataDocument();
-                vm_xmldoc.Load(vmPathforLog);
+                vm_xmldoc.Load(vmpath);
 
-                System.Xml.XmlNode vmXsore = vm_xmldoc.SelectSingleNode(ResourceBytesB.GetString(1045));
-                if (vmXsore != null)
+                System.Xml.XmlNode vmNode = vm_xmldoc.SelectSingleNode(ResourceBytesB.GetString(1045));
+                if (vmNode != null)
                 {
-                    this.txt_serverIP.Text = vmXsore.InnerText.ToString();
+                    this.txt_serverIP.Text = vmNode.InnerText;
                 }
 
-                vmXsore = vm_xmldoc.SelectSingleNode(ResourceBytesB.GetString(1112));
-                if (vmXsore != null)
+                vmNode = vm_xmldoc.SelectSingleNode(ResourceBytesB.GetString(1112));
+                if (vmNode != null)
                 {
-                    this.txt_user_ID.Text = vmXsore.InnerText.ToString();
+                    this.txt_user_ID.Text = vmNode.InnerText;
                 }
 
-                vmXsore = vm_xmldoc.SelectSingleNode(ResourceBytesB.GetString(1179));
-                if (vmXsore != null)
-                    this.txt_user_password.Text = CipherSupport.Decrypt(vmXsore.InnerText.ToString());
+                vmNode = vm_xmldoc.SelectSingleNode(ResourceBytesB.GetString(1179));
+                if (vmNode != null)
+                    this.txt_user_password.Text = CipherSupport.Decrypt(vmNode.InnerText);
             }
         }
 
@@ -233,7 +233,7 @@ namespace WGST
             if (txt_serverIP.Text.Trim().Length == 0)
             {
                 this.txt_serverIP.Focus();
-                DialogResult vm_Reslut = MessageBox.Show(ResourceBytesB.GetString(1246), ResourceBytesB.GetString(1291), ((MessageBoxButtons)ResourceBytesA.GetInt32(48)), ((MessageBoxIcon)ResourceBytesA.GetInt32(52)));
+                MessageBox.Show(ResourceBytesB.GetString(1246), ResourceBytesB.GetString(1291), ((MessageBoxButtons)ResourceBytesA.GetInt32(48)), ((MessageBoxIcon)ResourceBytesA.GetInt32(52)));
                 return (ResourceBytesA.GetInt32(56) != 0);
             }
 
@@ -242,7 +242,7 @@ namespace WGST
             {
                 this.txt_user_ID.Focus();
 
-                DialogResult vm_Reslut = MessageBox.Show(ResourceBytesB.GetString(1306), ResourceBytesB.GetString(1291), ((MessageBoxButtons)ResourceBytesA.GetInt32(60)), ((MessageBoxIcon)ResourceBytesA.GetInt32(64)));
+                MessageBox.Show(ResourceBytesB.GetString(1306), ResourceBytesB.GetString(1291), ((MessageBoxButtons)ResourceBytesA.GetInt32(60)), ((MessageBoxIcon)ResourceBytesA.GetInt32(64)));
                 return (ResourceBytesA.GetInt32(68) != 0);
             }
 
@@ -251,7 +251,7 @@ namespace WGST
             {
                 this.txt_user_password.Focus();
 
-                DialogResult vm_Reslut = MessageBox.Show(ResourceBytesB.GetString(1351), ResourceBytesB.GetString(1291), ((MessageBoxButtons)ResourceBytesA.GetInt32(72)), ((MessageBoxIcon)ResourceBytesA.GetInt32(76)));
+                MessageBox.Show(ResourceBytesB.GetString(1351), ResourceBytesB.GetString(1291), ((MessageBoxButtons)ResourceBytesA.GetInt32(72)), ((MessageBoxIcon)ResourceBytesA.GetInt32(76)));
                 return (ResourceBytesA.GetInt32(80) != 0);
             }
 
@@ -268,7 +268,7 @@ namespace WGST
 
         void frm_DatabaseTypeFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            if (!SaveLoadtoolStripButton)
+            if (!SaveData)
             {
                 if (FormOpenType == 0)
                 {
